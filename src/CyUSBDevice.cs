@@ -7,22 +7,14 @@ namespace CyUSB
     /// </summary>
     public class CyUSBDevice
     {
-        private readonly Guid m_driverGuid;
-
-        /// <summary>
-        /// Binds the device to the driver with the given interface guid.
-        /// </summary>
-        public CyUSBDevice(Guid guid)
-        {
-            m_driverGuid = guid;
-        }
-
         /// <summary>
         /// Interface guid of the driver this device is bound to.
         /// </summary>
-        public Guid DriverGuid
+        public Guid DriverGuid { get; }
+
+        public CyUSBDevice(Guid guid)
         {
-            get { return m_driverGuid; }
+            DriverGuid = guid;
         }
     }
 }
