@@ -12,6 +12,9 @@ namespace CyUSB
         /// </summary>
         public Guid DriverGuid { get; }
 
+        /// <summary>
+        /// Binds the device to the driver with this interface guid.
+        /// </summary>
         public CyUSBDevice(Guid guid)
         {
             DriverGuid = guid;
