@@ -41,9 +41,15 @@ namespace CyUSB
         public void Close()
         {
             if (m_insertWatcher != null)
+            {
                 m_insertWatcher.Stop();
+                m_insertWatcher.Dispose();
+            }
             if (m_removeWatcher != null)
+            {
                 m_removeWatcher.Stop();
+                m_removeWatcher.Dispose();
+            }
         }
 
         private void DeviceInsertedEvent(object sender, EventArrivedEventArgs e)

@@ -28,7 +28,7 @@ namespace System.Management
         public ManagementBaseObject NewEvent { get; internal set; }
     }
 
-    public class ManagementEventWatcher
+    public class ManagementEventWatcher : ComponentModel.Component
     {
         private static readonly List<ManagementEventWatcher> m_started = new List<ManagementEventWatcher>();
         private readonly string m_query;
