@@ -56,15 +56,14 @@ namespace CyUSB
         {
             try
             {
-                ManagementBaseObject o1 = e.NewEvent;
-                ManagementBaseObject o2 = (ManagementBaseObject)o1.GetPropertyValue("TargetInstance");
-                string name = o2.GetPropertyValue("Name").ToString();
+                ManagementBaseObject hub = (ManagementBaseObject)e.NewEvent.GetPropertyValue("TargetInstance");
+                string name = hub.GetPropertyValue("Name").ToString();
                 // Match is case-insensitive prefix on the hub's Name; any other hub is ignored. A
                 // null Name throws here and is swallowed by the catch, so no callback fires.
                 if (name.ToLower().StartsWith("telsa") || name.ToLower().StartsWith("cypress"))
                 {
                     if (AppCallback != null)
-                        AppCallback(CyConst.DBT_DEVICEARRIVAL, CyConst.INVALID_HANDLE, o2.GetPropertyValue("DeviceID").ToString().ToLower());
+                        AppCallback(CyConst.DBT_DEVICEARRIVAL, CyConst.INVALID_HANDLE, hub.GetPropertyValue("DeviceID").ToString().ToLower());
                 }
             }
             catch
@@ -76,13 +75,12 @@ namespace CyUSB
         {
             try
             {
-                ManagementBaseObject o1 = e.NewEvent;
-                ManagementBaseObject o2 = (ManagementBaseObject)o1.GetPropertyValue("TargetInstance");
-                string name = o2.GetPropertyValue("Name").ToString();
+                ManagementBaseObject hub = (ManagementBaseObject)e.NewEvent.GetPropertyValue("TargetInstance");
+                string name = hub.GetPropertyValue("Name").ToString();
                 if (name.ToLower().StartsWith("telsa") || name.ToLower().StartsWith("cypress"))
                 {
                     if (AppCallback != null)
-                        AppCallback(CyConst.DBT_DEVICEREMOVECOMPLETE, CyConst.INVALID_HANDLE, o2.GetPropertyValue("DeviceID").ToString().ToLower());
+                        AppCallback(CyConst.DBT_DEVICEREMOVECOMPLETE, CyConst.INVALID_HANDLE, hub.GetPropertyValue("DeviceID").ToString().ToLower());
                 }
             }
             catch
