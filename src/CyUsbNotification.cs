@@ -7,7 +7,7 @@ namespace CyUSB
         /// <summary>
         /// Invoked on a WMI worker thread, not the UI thread; handlers touching forms must marshal.
         /// </summary>
-        internal CyUSB.App_PnP_Callback AppCallback;
+        internal App_PnP_Callback AppCallback;
         private ManagementEventWatcher m_insertWatcher;
         private ManagementEventWatcher m_removeWatcher;
         public CyUsbNotification()
